@@ -6,8 +6,6 @@ using System.Globalization;
 
 using ICSharpCode.SharpZipLib.Zip;
 
-using ELLERA;
-
 #region Main Class
 namespace DALSALOR
 {
@@ -845,6 +843,40 @@ namespace DALSALOR
 }
 #endregion
 
+#region Analogue Channel
+namespace DALSALOR
+{
+	public class AnalogueChannel : Channel
+	{
+		public SquelchType txSquelchType;
+		public SquelchType rxSquelchType;
+
+		// Indexes into ctcssCodes or dcsCodes, as the squelch type says; -1 is no code.
+		public int txSquelchCode;
+		public int rxSquelchCode;
+
+		public static string[] ctcssCodes = {
+			"67.0", "69.3", "71.9", "74.4", "77.0", "79.7", "82.5", "85.4", "88.5", "91.5",
+			"94.8", "97.4", "100.0", "103.5", "107.2", "110.9", "114.8", "118.8", "123.0", "127.3",
+			"131.8", "136.5", "141.3", "146.2", "151.4", "156.7", "159.8", "162.2", "165.5", "167.9",
+			"171.3", "173.8", "177.3", "179.9", "183.5", "186.2", "189.9", "192.8", "196.6", "199.5",
+			"203.5", "206.5", "210.7", "218.1", "225.7", "229.1", "233.6", "241.8", "250.3", "254.1"
+		};
+
+		public static string[] dcsCodes = {
+			"023", "025", "026", "031", "032", "036", "043", "047", "051", "053", "054", "065", "071",
+			"072", "073", "074", "114", "115", "116", "122", "125", "131", "132", "134", "143", "145",
+			"152", "155", "156", "162", "165", "172", "174", "205", "212", "223", "225", "226", "243",
+			"244", "245", "246", "251", "252", "255", "261", "263", "265", "266", "271", "274", "306",
+			"311", "315", "325", "331", "332", "343", "346", "351", "356", "364", "365", "371", "411",
+			"412", "413", "423", "431", "432", "445", "446", "452", "454", "455", "462", "464", "465",
+			"466", "503", "506", "516", "523", "526", "532", "546", "565", "606", "612", "624", "627",
+			"631", "632", "654", "662", "664", "703", "712", "723", "731", "732", "734", "743", "754"
+		};
+	}
+}
+#endregion
+
 #region Contact
 namespace DALSALOR
 {
@@ -1106,6 +1138,75 @@ namespace DALSALOR
 
 			return -1;
 		}
+	}
+}
+#endregion
+
+#region Call Type
+namespace DALSALOR
+{
+	public enum CallType
+	{
+		Type_GroupCall,
+		Type_IndividualCall,
+		Type_AllCall
+	}
+}
+#endregion
+
+#region Channel Type
+namespace DALSALOR
+{
+	public enum ChannelType
+	{
+		Type_AnalogueConventional,
+		Type_DigitalDmrConventional
+	}
+}
+#endregion
+
+#region Band Width
+namespace DALSALOR
+{
+	public enum BandWidth
+	{
+		Band_12K5,
+		Band_25K
+	}
+}
+#endregion
+
+#region Power Level
+namespace DALSALOR
+{
+	public enum PowerLevel
+	{
+		Level_Low,
+		Level_High
+	}
+}
+#endregion
+
+#region Squelch Type
+namespace DALSALOR
+{
+	public enum SquelchType
+	{
+		Type_Carrier,
+		Type_Ctcss,
+		Type_Dcs,
+		Type_DcsInvert
+	}
+}
+#endregion
+
+#region Time Slot
+namespace DALSALOR
+{
+	public enum TimeSlot
+	{
+		Slot_A,
+		Slot_B
 	}
 }
 #endregion

@@ -651,7 +651,7 @@ namespace DALSALOR
                     }
                     zip.Close();
                 }
-                catch (ICSharpCode.SharpZipLib.ZipException exp)
+                catch (ICSharpCode.SharpZipLib.Zip.ZipException exp)
                 {
                     MessageBox.Show(exp.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -759,7 +759,7 @@ namespace DALSALOR
                     zip.Finish();
                     zip.Close();
                 }
-                catch (ICSharpCode.SharpZipLib.ZipException exp)
+                catch (ICSharpCode.SharpZipLib.Zip.ZipException exp)
                 {
                     MessageBox.Show(exp.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;

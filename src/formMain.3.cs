@@ -61,7 +61,7 @@ namespace DALSALOR
 			{
 				// The icon index assumes icons follow the same order as the channel types, offset
 				// from the analogue icon.
-				treeCustomization_Add("nodeZone1", newChannel.alias, (int) newChannel.type - (int) ChannelType.Type_AnalogueFull + ICON_ANALOGUE_CHANNEL, newIndex);
+				treeCustomization_Add("nodeZone1", newChannel.alias, (int) newChannel.type - (int) ChannelType.Type_AnalogueConventional + ICON_ANALOGUE_CHANNEL, newIndex);
 			}
 		}
 
