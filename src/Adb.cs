@@ -64,7 +64,7 @@ namespace DALSALOR
 
             // The tool is found under the current directory at call time, not under PATH_LOCAL, so
             // SetLocalPath does not move it.
-            process.StartInfo.FileName = "\""+ Directory.GetCurrentDirectory() + "\\adb\\adb.exe\"";
+            process.StartInfo.FileName = Path.Combine(Directory.GetCurrentDirectory(), "adb", "adb.exe");
             process.StartInfo.UseShellExecute = false;
             process.StartInfo.CreateNoWindow = true;
             process.StartInfo.RedirectStandardError = true;
