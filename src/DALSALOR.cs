@@ -693,14 +693,13 @@ namespace DALSALOR
 					lineBuffer = lineBuffer + ((int)c.band).ToString() + ",";
 					lineBuffer = lineBuffer + settings.rx_squelch.ToString() + ",";
 
-					// Only the transmit code is written, into both columns of the chosen pair.
-					// After a write and a read, the receive code therefore equals the transmit
-					// code.
+					// The transmit code goes into the first column of the chosen pair and the
+					// receive code into the second.
 					if (((AnalogueChannel)c).txSquelchType == SquelchType.Type_Ctcss)
 					{
 						lineBuffer = lineBuffer + "0,";
 						lineBuffer = lineBuffer + ((AnalogueChannel)c).txSquelchCode.ToString() + ",";
-						lineBuffer = lineBuffer + ((AnalogueChannel)c).txSquelchCode.ToString() + ",";
+						lineBuffer = lineBuffer + ((AnalogueChannel)c).rxSquelchCode.ToString() + ",";
 						lineBuffer = lineBuffer + ",";
 						lineBuffer = lineBuffer + ",";
 						lineBuffer = lineBuffer + ",";
@@ -711,7 +710,7 @@ namespace DALSALOR
 						lineBuffer = lineBuffer + ",";
 						lineBuffer = lineBuffer + ",";
 						lineBuffer = lineBuffer + ((AnalogueChannel)c).txSquelchCode.ToString() + ",";
-						lineBuffer = lineBuffer + ((AnalogueChannel)c).txSquelchCode.ToString() + ",";
+						lineBuffer = lineBuffer + ((AnalogueChannel)c).rxSquelchCode.ToString() + ",";
 						lineBuffer = lineBuffer + ",";
 					}
 					else if (((AnalogueChannel)c).txSquelchType == SquelchType.Type_DcsInvert)
@@ -722,7 +721,7 @@ namespace DALSALOR
 						lineBuffer = lineBuffer + ",";
 						lineBuffer = lineBuffer + ",";
 						lineBuffer = lineBuffer + ((AnalogueChannel)c).txSquelchCode.ToString() + ",";
-						lineBuffer = lineBuffer + ((AnalogueChannel)c).txSquelchCode.ToString();
+						lineBuffer = lineBuffer + ((AnalogueChannel)c).rxSquelchCode.ToString();
 					}
 					else
 					{
@@ -976,8 +975,9 @@ namespace DALSALOR
 
 			// Group IDs are resolved only after all rows are read, because the group contacts come
 			// after the own record. An ID with no matching group-call contact is not counted in
-			// total.
+			// total. Names left from the list held before are cleared first.
 			rx.total = 0;
+			Array.Clear(rx.groups, 0, rx.groups.Length);
 
 			if (items != null)
 			{

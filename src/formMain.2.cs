@@ -888,7 +888,7 @@ namespace DALSALOR
             // that node is always a different contact.
             Channel.UpdateTxContact(ref channels, nodeSelect.Text, treeCustomization.SelectedNode.Text);
             RxGroups.DeleteGroup(ref rxGroups, nodeSelect.Text);
-            treeCustomization.Nodes.Remove(nodeSelect);
+            nodeSelect.Remove();
         }
 
         private void contactStripMenuRename_Click(object sender, EventArgs e)

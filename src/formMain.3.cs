@@ -80,7 +80,7 @@ namespace DALSALOR
 				treeCustomization.SelectedNode = thisNode.Parent.FirstNode;
 			}
 			
-			treeCustomization.Nodes.Remove(thisNode);
+			thisNode.Remove();
 		}
 
 		private void channelStripMenuRename_Click(object sender, EventArgs e)

@@ -58,9 +58,10 @@ namespace DALSALOR.Tests
             return (T)field.GetValue(target is Type ? null : target);
         }
 
-        public static void Set(Type type, string name, object value)
+        public static void Set(object target, string name, object value)
         {
-            type.GetField(name, Any).SetValue(null, value);
+            Type type = target as Type ?? target.GetType();
+            type.GetField(name, Any).SetValue(target is Type ? null : target, value);
         }
 
         public static object Call(object target, string name, params object[] args)
