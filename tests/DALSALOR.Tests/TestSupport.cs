@@ -19,7 +19,7 @@ namespace DALSALOR.Tests
         {
             get
             {
-                string dir = AppDomain.CurrentDomain.BaseDirectory;
+                string dir = Path.GetDirectoryName(new Uri(typeof(TestSupport).Assembly.CodeBase).LocalPath);
                 while (!Directory.Exists(Path.Combine(dir, "stubs", "adb")))
                     dir = Path.GetDirectoryName(dir.TrimEnd('/', '\\'));
                 return Path.Combine(dir, "stubs");
