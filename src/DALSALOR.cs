@@ -1045,7 +1045,8 @@ namespace DALSALOR
 
 			string ids = "";
 
-			for (int ii = 0; ii < rx.total; ii++)
+			// Every slot is looked at: an empty one left by a delete or a failed Read gives -1.
+			for (int ii = 0; ii < rx.groups.Length; ii++)
 			{
 				int ix = Contact.Find(contacts, rx.groups[ii]);
 

@@ -229,7 +229,16 @@ namespace DALSALOR
                 DialogResult dr = MessageBox.Show("Change frequency range may cause some channels' frequency been changed, continue?",
                     Application.ProductName, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
                 if (dr == DialogResult.Cancel)
+                {
+                    // The box shows the range still in force again, without asking a second time.
+                    // info keeps it too, so Open, which shows info once more, doesn't ask again.
+                    info.frequencyRange = Channel.MIN_FREQUENCY_RANGE.ToString(CultureInfo.InvariantCulture)
+                        + "-" + Channel.MAX_FREQUENCY_RANGE.ToString(CultureInfo.InvariantCulture);
+                    comboFrequencyRange.SelectedIndexChanged -= comboFrequencyRange_SelectedIndexChanged;
+                    comboFrequencyRange.Text = info.frequencyRange;
+                    comboFrequencyRange.SelectedIndexChanged += comboFrequencyRange_SelectedIndexChanged;
                     return;
+                }
             }
 
             string sRange = comboFrequencyRange.Text;
@@ -612,7 +621,6 @@ namespace DALSALOR
             // it stays empty.
             string sIMEI = "";
             Adb.GetRemoteIMEI(ref sIMEI);
-            treeCustomization.SelectedNode = null;
             OpenFileDialog fd = new OpenFileDialog();
             fd.Filter = "ELLERA Files (*.ellera)|*.ellera|All Files (*.*)|*.*";
             fd.InitialDirectory = Directory.GetCurrentDirectory();
@@ -657,6 +665,9 @@ namespace DALSALOR
                     return;
                 }
 
+                // Cleared only now, so the later selection of the root doesn't save the shown
+                // page over the opened data, and a cancelled or failed Open keeps its edits.
+                treeCustomization.SelectedNode = null;
                 treeCustomization_Clear("nodeContacts");
                 for (int i = 0; i < contacts.Length; i++)
                 {

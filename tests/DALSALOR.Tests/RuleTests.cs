@@ -72,7 +72,8 @@ namespace DALSALOR.Tests
             Contact.Add(ref contacts, new Contact { alias = "Ann", type = CallType.Type_IndividualCall, id = 12, imei = "1" });
             Contact.Add(ref contacts, new Contact { alias = "Everyone", type = CallType.Type_AllCall, id = Contact.AIID_BROADCAST_MAX });
             Contact.Add(ref contacts, new Contact { alias = "Police", type = CallType.Type_GroupCall, id = 11 });
-            RxGroups rx = new RxGroups { groups = new[] { "Police", "Fire", "Ghost" }, total = 3 };
+            // A slot emptied by a contact delete lowers total but keeps the members after it.
+            RxGroups rx = new RxGroups { groups = new[] { "Police", null, "Ghost", "Fire" }, total = 3 };
             Settings settings = new Settings { alias = "Base", local_id = 77, password = "" };
 
             Contact.Write("contact.csv", contacts, rx, settings, "358240051111110");
