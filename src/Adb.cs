@@ -26,8 +26,8 @@ namespace DALSALOR
         public static bool IsRemotePathReady(string path)
         {
             string result = "";
-            // A missing path is recognised only by the "No such" text in the listing; any other
-            // reply, even empty, counts as present.
+            // A missing path is recognised by a failed ls or, where the shell doesn't pass on its
+            // exit code, by the "No such" text in the listing; an empty listing counts as present.
             if (RunCommand("shell ls \"" + path + "\"", ref result))
             {
                 if (result.Contains("No such"))
@@ -58,8 +58,8 @@ namespace DALSALOR
         //
         public static bool RunCommand(string arg, ref string result)
         {
-            // Returns true whenever adb.exe could be started, whatever the device said; callers
-            // decide success by searching the returned text.
+            // Returns false when adb.exe can't be started or exits with an error, such as no device;
+            // otherwise callers decide success by searching the returned text.
             Process process = new Process();
 
             // The tool is found under the current directory at call time, not under PATH_LOCAL, so
@@ -74,11 +74,14 @@ namespace DALSALOR
             try
             {
                 process.Start();
-                // Only standard output is read; stderr is redirected but never drained, so error
-                // text written there is missing from result and the checks below do not see it.
-                result = process.StandardOutput.ReadToEnd();
+                // Standard error is read alongside standard output, so its error text reaches result
+                // and a full error pipe can't stall adb.
+                System.Threading.Tasks.Task<string> error = process.StandardError.ReadToEndAsync();
+                result = process.StandardOutput.ReadToEnd() + error.Result;
+                process.WaitForExit();
+                bool succeeded = process.ExitCode == 0;
                 process.Close();
-                return true;
+                return succeeded;
             }
             catch(Exception e)
             {
@@ -209,7 +212,7 @@ namespace DALSALOR
                 return false;
             }
             string result = "";
-            if (RunCommand("pull " + PATH_REMOTE + file + " \"" + PATH_LOCAL + "\"", ref result))
+            if (RunCommand("pull \"" + PATH_REMOTE + file + "\" \"" + PATH_LOCAL + "\"", ref result))
             {
                 if (result.Contains("fail"))
                 {

@@ -463,114 +463,119 @@ namespace DALSALOR
 			// the rows read so far.
 			Array.Clear(channels, 0, channels.Length);
 
-			// Columns are taken by position from a plain split on commas with no quoting, so a
-			// name containing a comma shifts every later column. Rows beyond the array's capacity
-			// are dropped because the -1 from Add is ignored.
-			while ((lineBuffer = reader.ReadLine()) != null)
+			try
 			{
-				if (line == 1)
+				// Columns are taken by position from a plain split on commas with no quoting, so a
+				// name containing a comma shifts every later column. Rows beyond the array's capacity
+				// are dropped because the -1 from Add is ignored.
+				while ((lineBuffer = reader.ReadLine()) != null)
 				{
-					line = 2;
-					continue;
-				}
-
-				lines = lineBuffer.Split(',');
-
-				Channel channel = null;
-
-				// Column 3 decides the kind: 1 is digital and any other value is analogue. Write
-				// puts 1 for digital and 9 for analogue there. The text in column 2 is never read
-				// back.
-				if (int.Parse(lines[3]) == 1)
-				{
-					DigitalDmrChannel channelDigital = new DigitalDmrChannel();
-
-					channelDigital.type = ChannelType.Type_DigitalDmrConventional;
-					// Digital channels always get Band_12K5, and column 13 is not read for them.
-					channelDigital.band = BandWidth.Band_12K5;
-
-					channelDigital.colorCode = int.Parse(lines[7]);
-					channelDigital.timeSlot = (TimeSlot)int.Parse(lines[8]);
-					channelDigital.txContact = lines[12];
-					// Every digital channel gets the alias of the single receive group list passed
-					// in.
-					channelDigital.rxGroupList = rxGroups.alias;
-
-					channel = channelDigital;
-				}
-				else
-				{
-					AnalogueChannel channelAnalogue = new AnalogueChannel();
-
-					// Every analogue row overwrites the one shared squelch setting, so the last
-					// analogue row in the file wins. Write then puts that same value on every
-					// analogue row.
-					settings.rx_squelch = int.Parse(lines[14]);
-
-					channelAnalogue.type = ChannelType.Type_AnalogueConventional;
-					channelAnalogue.band = (BandWidth)int.Parse(lines[13]);
-
-					// Column 15 selects the code pair. 0 reads CTCSS codes from columns 16 and 17,
-					// 1 reads DCS from 18 and 19, and 2 reads inverted DCS from 20 and 21. Any
-					// other value means carrier squelch, with both codes set to -1.
-					if (int.Parse(lines[15]) == 0)
+					if (line == 1)
 					{
-						channelAnalogue.txSquelchType = SquelchType.Type_Ctcss;
-						channelAnalogue.rxSquelchType = SquelchType.Type_Ctcss;
-
-						channelAnalogue.txSquelchCode = int.Parse(lines[16]);
-						channelAnalogue.rxSquelchCode = int.Parse(lines[17]);
+						line = 2;
+						continue;
 					}
-					else if (int.Parse(lines[15]) == 1)
-					{
-						channelAnalogue.txSquelchType = SquelchType.Type_Dcs;
-						channelAnalogue.rxSquelchType = SquelchType.Type_Dcs;
 
-						channelAnalogue.txSquelchCode = int.Parse(lines[18]);
-						channelAnalogue.rxSquelchCode = int.Parse(lines[19]);
-					}
-					else if (int.Parse(lines[15]) == 2)
-					{
-						channelAnalogue.txSquelchType = SquelchType.Type_DcsInvert;
-						channelAnalogue.rxSquelchType = SquelchType.Type_DcsInvert;
+					lines = lineBuffer.Split(',');
 
-						channelAnalogue.txSquelchCode = int.Parse(lines[20]);
-						channelAnalogue.rxSquelchCode = int.Parse(lines[21]);
+					Channel channel = null;
+
+					// Column 3 decides the kind: 1 is digital and any other value is analogue. Write
+					// puts 1 for digital and 9 for analogue there. The text in column 2 is never read
+					// back.
+					if (int.Parse(lines[3]) == 1)
+					{
+						DigitalDmrChannel channelDigital = new DigitalDmrChannel();
+
+						channelDigital.type = ChannelType.Type_DigitalDmrConventional;
+						// Digital channels always get Band_12K5, and column 13 is not read for them.
+						channelDigital.band = BandWidth.Band_12K5;
+
+						channelDigital.colorCode = int.Parse(lines[7]);
+						channelDigital.timeSlot = (TimeSlot)int.Parse(lines[8]);
+						channelDigital.txContact = lines[12];
+						// Every digital channel gets the alias of the single receive group list passed
+						// in.
+						channelDigital.rxGroupList = rxGroups.alias;
+
+						channel = channelDigital;
 					}
 					else
 					{
-						channelAnalogue.txSquelchType = SquelchType.Type_Carrier;
-						channelAnalogue.rxSquelchType = SquelchType.Type_Carrier;
+						AnalogueChannel channelAnalogue = new AnalogueChannel();
 
-						channelAnalogue.txSquelchCode = -1;
-						channelAnalogue.rxSquelchCode = -1;
+						// Every analogue row overwrites the one shared squelch setting, so the last
+						// analogue row in the file wins. Write then puts that same value on every
+						// analogue row.
+						settings.rx_squelch = int.Parse(lines[14]);
+
+						channelAnalogue.type = ChannelType.Type_AnalogueConventional;
+						channelAnalogue.band = (BandWidth)int.Parse(lines[13]);
+
+						// Column 15 selects the code pair. 0 reads CTCSS codes from columns 16 and 17,
+						// 1 reads DCS from 18 and 19, and 2 reads inverted DCS from 20 and 21. Any
+						// other value means carrier squelch, with both codes set to -1.
+						if (int.Parse(lines[15]) == 0)
+						{
+							channelAnalogue.txSquelchType = SquelchType.Type_Ctcss;
+							channelAnalogue.rxSquelchType = SquelchType.Type_Ctcss;
+
+							channelAnalogue.txSquelchCode = int.Parse(lines[16]);
+							channelAnalogue.rxSquelchCode = int.Parse(lines[17]);
+						}
+						else if (int.Parse(lines[15]) == 1)
+						{
+							channelAnalogue.txSquelchType = SquelchType.Type_Dcs;
+							channelAnalogue.rxSquelchType = SquelchType.Type_Dcs;
+
+							channelAnalogue.txSquelchCode = int.Parse(lines[18]);
+							channelAnalogue.rxSquelchCode = int.Parse(lines[19]);
+						}
+						else if (int.Parse(lines[15]) == 2)
+						{
+							channelAnalogue.txSquelchType = SquelchType.Type_DcsInvert;
+							channelAnalogue.rxSquelchType = SquelchType.Type_DcsInvert;
+
+							channelAnalogue.txSquelchCode = int.Parse(lines[20]);
+							channelAnalogue.rxSquelchCode = int.Parse(lines[21]);
+						}
+						else
+						{
+							channelAnalogue.txSquelchType = SquelchType.Type_Carrier;
+							channelAnalogue.rxSquelchType = SquelchType.Type_Carrier;
+
+							channelAnalogue.txSquelchCode = -1;
+							channelAnalogue.rxSquelchCode = -1;
+						}
+
+						channel = channelAnalogue;
 					}
 
-					channel = channelAnalogue;
+					channel.alias = lines[1];
+
+					// The file always uses a dot as the decimal mark, but the stored strings follow
+					// the current culture so UpdateFrequency can parse them. For example, "438.500000"
+					// is kept as "438,500000" where the separator is a comma.
+					if (CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator == ",")
+					{
+						channel.txFrequency = lines[4].Replace('.', ',');
+						channel.rxFrequency = lines[5].Replace('.', ',');
+					}
+					else
+					{
+						channel.txFrequency = lines[4];
+						channel.rxFrequency = lines[5];
+					}
+
+					channel.power = (PowerLevel)int.Parse(lines[6]);
+
+					Add(ref channels, channel);
 				}
-
-				channel.alias = lines[1];
-
-				// The file always uses a dot as the decimal mark, but the stored strings follow
-				// the current culture so UpdateFrequency can parse them. For example, "438.500000"
-				// is kept as "438,500000" where the separator is a comma.
-				if (CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator == ",")
-				{
-					channel.txFrequency = lines[4].Replace('.', ',');
-					channel.rxFrequency = lines[5].Replace('.', ',');
-				}
-				else
-				{
-					channel.txFrequency = lines[4];
-					channel.rxFrequency = lines[5];
-				}
-
-				channel.power = (PowerLevel)int.Parse(lines[6]);
-
-				Add(ref channels, channel);
 			}
-
-			reader.Close();
+			finally
+			{
+				reader.Close();
+			}
 
 			return true;
 		}
@@ -936,64 +941,69 @@ namespace DALSALOR
 
 			Array.Clear(contacts, 0, contacts.Length);
 
-			while ((lineBuffer = reader.ReadLine()) != null)
+			try
 			{
-				if (line == 1)
+				while ((lineBuffer = reader.ReadLine()) != null)
 				{
-					line = 2;
-					continue;
-				}
-				else if (line == 2)
-				{
-					line = 3;
+					if (line == 1)
+					{
+						line = 2;
+						continue;
+					}
+					else if (line == 2)
+					{
+						line = 3;
+
+						lines = lineBuffer.Split(',');
+
+						settings.alias = lines[1];
+						settings.local_id = int.Parse(lines[2]);
+						settings.password = lines[7];
+
+						if (lines[6].Length > 0)
+							items = lines[6].Split(';');
+					
+						continue;
+					}
 
 					lines = lineBuffer.Split(',');
 
-					settings.alias = lines[1];
-					settings.local_id = int.Parse(lines[2]);
-					settings.password = lines[7];
+					Contact contact = new Contact();
 
-					if (lines[6].Length > 0)
-						items = lines[6].Split(';');
-					
-					continue;
+					contact.alias = lines[1];
+
+					contact.id = int.Parse(lines[2]);
+					contact.imei = lines[3];
+
+					contact.type = (CallType)int.Parse(lines[4]);
+
+					Add(ref contacts, contact);
 				}
 
-				lines = lineBuffer.Split(',');
+				// Group IDs are resolved only after all rows are read, because the group contacts come
+				// after the own record. An ID with no matching group-call contact is not counted in
+				// total. Names left from the list held before are cleared first.
+				rx.total = 0;
+				Array.Clear(rx.groups, 0, rx.groups.Length);
 
-				Contact contact = new Contact();
-
-				contact.alias = lines[1];
-
-				contact.id = int.Parse(lines[2]);
-				contact.imei = lines[3];
-
-				contact.type = (CallType)int.Parse(lines[4]);
-
-				Add(ref contacts, contact);
-			}
-
-			// Group IDs are resolved only after all rows are read, because the group contacts come
-			// after the own record. An ID with no matching group-call contact is not counted in
-			// total. Names left from the list held before are cleared first.
-			rx.total = 0;
-			Array.Clear(rx.groups, 0, rx.groups.Length);
-
-			if (items != null)
-			{
-				for (int i = 0; i < items.Length; i++)
+				if (items != null)
 				{
-					int index = Find(contacts, CallType.Type_GroupCall, int.Parse(items[i]));
-
-					if (index != -1)
+					for (int i = 0; i < items.Length; i++)
 					{
-						rx.groups[i] = contacts[index].alias;
-						rx.total++;
+						int index = Find(contacts, CallType.Type_GroupCall, int.Parse(items[i]));
+
+						if (index != -1)
+						{
+							rx.groups[i] = contacts[index].alias;
+							rx.total++;
+						}
 					}
 				}
 			}
-
-			reader.Close();
+			finally
+			{
+				reader.Close();
+			}
 
 			return true;
 		}

@@ -41,26 +41,31 @@ namespace DALSALOR
             string[] split = null;
             int index = 1;
 
-            while ((line = sr.ReadLine()) != null)
+            try
             {
-                // The first line read is the header row that Write emits, so it is skipped.
-                if (index == 1)
+                while ((line = sr.ReadLine()) != null)
                 {
-                    index = 2;
-                    continue;
+                    // The first line read is the header row that Write emits, so it is skipped.
+                    if (index == 1)
+                    {
+                        index = 2;
+                        continue;
+                    }
+
+                    split = line.Split(',');
+
+                    // Fields 0 and 1 (model and serial) are not read back, so those members keep
+                    // whatever the caller set. With several data lines, the last one wins.
+                    info.frequencyRange = split[2];
+                    info.firmwareVersion = split[3];
+                    info.dataLayoutVersion = split[4];
+                    info.lastProgrammedTime = split[5];
                 }
-
-                split = line.Split(',');
-
-                // Fields 0 and 1 (model and serial) are not read back, so those members keep
-                // whatever the caller set. With several data lines, the last one wins.
-                info.frequencyRange = split[2];
-                info.firmwareVersion = split[3];
-                info.dataLayoutVersion = split[4];
-                info.lastProgrammedTime = split[5];
             }
-
-            sr.Close();
+            finally
+            {
+                sr.Close();
+            }
 
             return true;
         }

@@ -41,7 +41,7 @@ namespace DALSALOR
 
             FileInfo filers = new FileInfo(stringTotal);
 
-            if (!filers.Directory.Exists) return false;
+            if (!filers.Exists) return false;
 
             StreamReader sr = new StreamReader(new FileStream(stringTotal, FileMode.Open, FileAccess.Read), System.Text.Encoding.UTF8);
 
@@ -52,46 +52,51 @@ namespace DALSALOR
 
             Array.Clear(rxGroups, 0, rxGroups.Length);
 
-            while ((line = sr.ReadLine()) != null && index < rxGroups.Length)
+            try
             {
-                if (lineIndex == 1)
+                while ((line = sr.ReadLine()) != null && index < rxGroups.Length)
                 {
-                    lineIndex = 2;
-                    continue;
-                }
-
-                split = line.Split(',');
-
-                RxGroups group = new RxGroups();
-
-                // Fixed 16 slots; a row with more than 16 ';'-separated names throws
-                // IndexOutOfRange.
-                group.groups = new string[MAX_GROUPS_NUMBER_PER_RxGROUPS];
-
-                group.alias = split[1];
-                // The stored total column is ignored; total is recounted from the names actually
-                // present.
-                group.total = 0;
-
-                // An empty groups column means zero names. Splitting "" would otherwise give one
-                // empty name.
-                if (split[3].Length > 0)
-                {
-                    string[] groups = split[3].Split(';');
-
-                    for (int i = 0; i < groups.Length; i++)
+                    if (lineIndex == 1)
                     {
-                        group.groups[i] = groups[i];
-                        group.total++;
+                        lineIndex = 2;
+                        continue;
                     }
-                }
-                
-                // Null slots are not kept in position: rows fill the array from index 0 in file
-                // order.
-                rxGroups[index++] = group;
-            }
 
-            sr.Close();
+                    split = line.Split(',');
+
+                    RxGroups group = new RxGroups();
+
+                    // Fixed 16 slots; a row with more than 16 ';'-separated names throws
+                    // IndexOutOfRange.
+                    group.groups = new string[MAX_GROUPS_NUMBER_PER_RxGROUPS];
+
+                    group.alias = split[1];
+                    // The stored total column is ignored; total is recounted from the names actually
+                    // present.
+                    group.total = 0;
+
+                    // An empty groups column means zero names. Splitting "" would otherwise give one
+                    // empty name.
+                    if (split[3].Length > 0)
+                    {
+                        string[] groups = split[3].Split(';');
+
+                        for (int i = 0; i < groups.Length; i++)
+                        {
+                            group.groups[i] = groups[i];
+                            group.total++;
+                        }
+                    }
+                
+                    // Null slots are not kept in position: rows fill the array from index 0 in file
+                    // order.
+                    rxGroups[index++] = group;
+                }
+            }
+            finally
+            {
+                sr.Close();
+            }
 
             return true;
         }

@@ -33,7 +33,7 @@ namespace DALSALOR
 
             FileInfo filers = new FileInfo(stringTotal);
 
-            if (!filers.Directory.Exists) return false;
+            if (!filers.Exists) return false;
 
             StreamReader sr = new StreamReader(new FileStream(stringTotal, FileMode.Open, FileAccess.Read), System.Text.Encoding.UTF8);
 
@@ -41,26 +41,31 @@ namespace DALSALOR
             string[] split = null;
             int index = 1;
 
-            while ((line = sr.ReadLine()) != null)
+            try
             {
-                if (index == 1)
+                while ((line = sr.ReadLine()) != null)
                 {
-                    index = 2;
-                    continue;
+                    if (index == 1)
+                    {
+                        index = 2;
+                        continue;
+                    }
+
+                    split = line.Split(',');
+
+                    settings.alias = split[0];
+                    settings.local_id = int.Parse(split[1]);
+                    settings.password = split[2];
+                    settings.rx_squelch = int.Parse(split[3]);
+                    // The stored integer is cast without range checking, so an undefined PowerLevel
+                    // value is accepted.
+                    settings.tx_power = (PowerLevel)int.Parse(split[4]);
                 }
-
-                split = line.Split(',');
-
-                settings.alias = split[0];
-                settings.local_id = int.Parse(split[1]);
-                settings.password = split[2];
-                settings.rx_squelch = int.Parse(split[3]);
-                // The stored integer is cast without range checking, so an undefined PowerLevel
-                // value is accepted.
-                settings.tx_power = (PowerLevel)int.Parse(split[4]);
             }
-
-            sr.Close();
+            finally
+            {
+                sr.Close();
+            }
 
             return true;
         }

@@ -437,10 +437,11 @@ namespace DALSALOR
 
             // Enter parses the value, clamps it into the allowed range and pads it to three
             // integer and six decimal digits. For example, 45.5 becomes "045.500000" before
-            // clamping.
+            // clamping. Text that is no number, such as a lone separator, counts as 0.
             if (e.KeyChar == '\r' && ((TextBox)sender).Text.Length > 0)
             {
-                double db = double.Parse(((TextBox)sender).Text);
+                double db;
+                double.TryParse(((TextBox)sender).Text, out db);
                 if (db < Channel.MIN_FREQUENCY_RANGE)
                     db = Channel.MIN_FREQUENCY_RANGE;
                 if (db > Channel.MAX_FREQUENCY_RANGE)
@@ -456,7 +457,8 @@ namespace DALSALOR
         {
             if (((TextBox)sender).Text.Length > 0)
             {
-                double db = double.Parse(((TextBox)sender).Text);
+                double db;
+                double.TryParse(((TextBox)sender).Text, out db);
                 if (db < Channel.MIN_FREQUENCY_RANGE)
                     db = Channel.MIN_FREQUENCY_RANGE;
                 if (db > Channel.MAX_FREQUENCY_RANGE)
@@ -553,10 +555,6 @@ namespace DALSALOR
                 return;
             }
 
-            // Clearing the selection first makes the later selection of the root run BeforeSelect
-            // with no selected node, so it returns early. Otherwise it would save the form's stale
-            // values over the freshly read data.
-            treeCustomization.SelectedNode = null;
             if (Adb.PullRemoteFile("information.csv")
                 && Information.Read("information.csv", ref info)
                 && Adb.PullRemoteFile("contact.csv")
@@ -564,6 +562,10 @@ namespace DALSALOR
                 && Adb.PullRemoteFile("channel.csv")
                 && Channel.Read("channel.csv", ref channels, ref settings, rxGroups[0]))
             {
+                // Clearing the selection first makes the later selection of the root run BeforeSelect
+                // with no selected node, so it returns early. Otherwise it would save the form's stale
+                // values over the freshly read data. A failed Read leaves it, and the page's edits.
+                treeCustomization.SelectedNode = null;
                 treeCustomization_Clear("nodeContacts");
                 // The arrays are filled from the front, so the first null marks the end. Each
                 // node's Tag is its array index.
@@ -628,9 +630,10 @@ namespace DALSALOR
             if (fd.ShowDialog() == DialogResult.OK)
             {
                 string sFileName = fd.FileName;
+                ZipInputStream zip = null;
                 try
                 {
-                    ZipInputStream zip = new ZipInputStream(File.OpenRead(sFileName));
+                    zip = new ZipInputStream(File.OpenRead(sFileName));
                     // Each file is extracted to the working directory and then parsed. The first
                     // failure closes the package and stops.
                     if (ExtractFileFromPackage(zip, "information.csv") == false
@@ -659,8 +662,10 @@ namespace DALSALOR
                     }
                     zip.Close();
                 }
-                catch (ICSharpCode.SharpZipLib.Zip.ZipException exp)
+                catch (Exception exp)
                 {
+                    if (zip != null)
+                        zip.Close();
                     MessageBox.Show(exp.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
@@ -714,17 +719,23 @@ namespace DALSALOR
                     FileStream streamWriter = File.Create(Directory.GetCurrentDirectory() + "\\" + file);
                     byte[] data = new byte[2048];
                     int size = 0;
-                    do
+                    try
                     {
-                        // Read returns 0 at the end of the current entry, which ends the copy.
-                        size = zip.Read(data, 0, data.Length);
-                        if (size > 0)
+                        do
                         {
-                            streamWriter.Write(data, 0, size);
+                            // Read returns 0 at the end of the current entry, which ends the copy.
+                            size = zip.Read(data, 0, data.Length);
+                            if (size > 0)
+                            {
+                                streamWriter.Write(data, 0, size);
+                            }
                         }
+                        while (size > 0);
                     }
-                    while (size > 0);
-                    streamWriter.Close();
+                    finally
+                    {
+                        streamWriter.Close();
+                    }
 
                     return true;
                 }
@@ -758,19 +769,21 @@ namespace DALSALOR
 
                 try
                 {
-                    ZipOutputStream zip = new ZipOutputStream(File.Create(sFileName));
-                    // Deflate level on the 0 to 9 scale.
-                    zip.SetLevel(6);
+                    using (ZipOutputStream zip = new ZipOutputStream(File.Create(sFileName)))
+                    {
+                        // Deflate level on the 0 to 9 scale.
+                        zip.SetLevel(6);
 
-                    AddFileToPackage(zip, "information.csv");
-                    AddFileToPackage(zip, "contact.csv");
-                    AddFileToPackage(zip, "channel.csv");
+                        AddFileToPackage(zip, "information.csv");
+                        AddFileToPackage(zip, "contact.csv");
+                        AddFileToPackage(zip, "channel.csv");
 
-                    // Finish writes the archive's central directory before the stream is closed.
-                    zip.Finish();
-                    zip.Close();
+                        // Finish writes the archive's central directory before the stream is closed.
+                        zip.Finish();
+                        zip.Close();
+                    }
                 }
-                catch (ICSharpCode.SharpZipLib.Zip.ZipException exp)
+                catch (Exception exp)
                 {
                     MessageBox.Show(exp.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -794,16 +807,22 @@ namespace DALSALOR
             FileStream streamReader = File.OpenRead(Directory.GetCurrentDirectory() + "\\" + file);
             byte[] data = new byte[2048];
             int size = 0;
-            do
+            try
             {
-                size = streamReader.Read(data, 0, data.Length);
-                if (size > 0)
+                do
                 {
-                    zip.Write(data, 0, size);
+                    size = streamReader.Read(data, 0, data.Length);
+                    if (size > 0)
+                    {
+                        zip.Write(data, 0, size);
+                    }
                 }
+                while (size > 0);
             }
-            while (size > 0);
-            streamReader.Close();
+            finally
+            {
+                streamReader.Close();
+            }
         }
 
         private void menuInstall_Click(object sender, EventArgs e)

@@ -40,6 +40,14 @@ namespace DALSALOR.Tests
             Assert.Equal("ID,Name\n1,CH1\n", File.ReadAllText(Path.Combine(local, "channel.csv")));
             Assert.False(Adb.PullRemoteFile("contact.csv"));
             Assert.False(Adb.PushLocalFile("contact.csv"));
+            // A failure that adb reports on standard error: a pull into a missing folder, no device.
+            Adb.SetLocalPath(Path.Combine(local, "missing", "folder"));
+            Assert.False(Adb.PullRemoteFile("channel.csv"));
+            Adb.SetLocalPath(local);
+            Environment.SetEnvironmentVariable("ADB_DEVICE", device + "-missing");
+            Assert.False(Adb.PullRemoteFile("channel.csv"));
+            Assert.False(Adb.PushLocalFile("channel.csv"));
+            Environment.SetEnvironmentVariable("ADB_DEVICE", device);
 
             Assert.True(Adb.SendRemoteBroadcast(Adb.CONFIGURATION_READY));
             Assert.Contains(Adb.CONFIGURATION_READY, File.ReadAllText(Path.Combine(device, "broadcast.log")));

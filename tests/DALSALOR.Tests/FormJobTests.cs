@@ -175,6 +175,13 @@ namespace DALSALOR.Tests
                 rx.Text = "480";
                 TestSupport.Call(form, "textChannelTxFrequency_Leave", rx, EventArgs.Empty);
                 Assert.Equal(470d.ToString("000.000000"), rx.Text);
+                // Text that is no number, typed or pasted, goes to the minimum.
+                rx.Text = ".";
+                TestSupport.Call(form, "textChannelTxFrequency_KeyPress", rx, new KeyPressEventArgs('\r'));
+                Assert.Equal(400d.ToString("000.000000"), rx.Text);
+                rx.Text = "abc";
+                TestSupport.Call(form, "textChannelTxFrequency_Leave", rx, EventArgs.Empty);
+                Assert.Equal(400d.ToString("000.000000"), rx.Text);
 
                 TestSupport.Select(form, "CH2-D");
                 AnalogueChannel ch1 = (AnalogueChannel)TestSupport.Get<Channel[]>(form, "channels")[0];

@@ -108,6 +108,7 @@ namespace DALSALOR.Tests
             Assert.Equal(2, read[1].total);
             Assert.Equal(new[] { "A", "C", null }, read[1].groups.Take(3));
             Assert.Null(read[2]);
+            Assert.False(RxGroups.Read("none.csv", ref read));
         }
 
         [Fact]
@@ -118,6 +119,7 @@ namespace DALSALOR.Tests
             Assert.True(Settings.Read("settings.csv", ref read));
             Assert.Equal(new object[] { "Base", 77, "pw", 6, PowerLevel.Level_Low },
                 new object[] { read.alias, read.local_id, read.password, read.rx_squelch, read.tx_power });
+            Assert.False(Settings.Read("none.csv", ref read));
         }
 
         [Fact]
