@@ -224,7 +224,7 @@ namespace DALSALOR
         }
         //***************************************************************
         //
-        public static bool RenameRemoteFile(string before, string renew)
+        public static bool RenameRemoteFile(string before, string after)
         {
             // Renames work under this root, not under PATH_REMOTE.
             string PATH = "/storage/sdcard0/";
@@ -235,7 +235,7 @@ namespace DALSALOR
                 return true;
             }
             string result = "";
-            if (RunCommand("shell rename "+ PATH + before + " "+ PATH +renew, ref result))
+            if (RunCommand("shell rename "+ PATH + before + " "+ PATH +after, ref result))
             {
               
                 // Any reply counts as success here, because the output is not checked.

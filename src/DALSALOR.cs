@@ -455,7 +455,7 @@ namespace DALSALOR
 				new FileStream(path, FileMode.Open, FileAccess.Read), Encoding.UTF8);
 
 			string lineBuffer = "";
-			string[] lines = null;
+			string[] columns = null;
 
 			int line = 1;
 
@@ -476,14 +476,14 @@ namespace DALSALOR
 						continue;
 					}
 
-					lines = lineBuffer.Split(',');
+					columns = lineBuffer.Split(',');
 
 					Channel channel = null;
 
 					// Column 3 decides the kind: 1 is digital and any other value is analogue. Write
 					// puts 1 for digital and 9 for analogue there. The text in column 2 is never read
 					// back.
-					if (int.Parse(lines[3]) == 1)
+					if (int.Parse(columns[3]) == 1)
 					{
 						DigitalDmrChannel channelDigital = new DigitalDmrChannel();
 
@@ -491,9 +491,9 @@ namespace DALSALOR
 						// Digital channels always get Band_12K5, and column 13 is not read for them.
 						channelDigital.band = BandWidth.Band_12K5;
 
-						channelDigital.colorCode = int.Parse(lines[7]);
-						channelDigital.timeSlot = (TimeSlot)int.Parse(lines[8]);
-						channelDigital.txContact = lines[12];
+						channelDigital.colorCode = int.Parse(columns[7]);
+						channelDigital.timeSlot = (TimeSlot)int.Parse(columns[8]);
+						channelDigital.txContact = columns[12];
 						// Every digital channel gets the alias of the single receive group list passed
 						// in.
 						channelDigital.rxGroupList = rxGroups.alias;
@@ -507,37 +507,37 @@ namespace DALSALOR
 						// Every analogue row overwrites the one shared squelch setting, so the last
 						// analogue row in the file wins. Write then puts that same value on every
 						// analogue row.
-						settings.rx_squelch = int.Parse(lines[14]);
+						settings.rx_squelch = int.Parse(columns[14]);
 
 						channelAnalogue.type = ChannelType.Type_AnalogueConventional;
-						channelAnalogue.band = (BandWidth)int.Parse(lines[13]);
+						channelAnalogue.band = (BandWidth)int.Parse(columns[13]);
 
 						// Column 15 selects the code pair. 0 reads CTCSS codes from columns 16 and 17,
 						// 1 reads DCS from 18 and 19, and 2 reads inverted DCS from 20 and 21. Any
 						// other value means carrier squelch, with both codes set to -1.
-						if (int.Parse(lines[15]) == 0)
+						if (int.Parse(columns[15]) == 0)
 						{
 							channelAnalogue.txSquelchType = SquelchType.Type_Ctcss;
 							channelAnalogue.rxSquelchType = SquelchType.Type_Ctcss;
 
-							channelAnalogue.txSquelchCode = int.Parse(lines[16]);
-							channelAnalogue.rxSquelchCode = int.Parse(lines[17]);
+							channelAnalogue.txSquelchCode = int.Parse(columns[16]);
+							channelAnalogue.rxSquelchCode = int.Parse(columns[17]);
 						}
-						else if (int.Parse(lines[15]) == 1)
+						else if (int.Parse(columns[15]) == 1)
 						{
 							channelAnalogue.txSquelchType = SquelchType.Type_Dcs;
 							channelAnalogue.rxSquelchType = SquelchType.Type_Dcs;
 
-							channelAnalogue.txSquelchCode = int.Parse(lines[18]);
-							channelAnalogue.rxSquelchCode = int.Parse(lines[19]);
+							channelAnalogue.txSquelchCode = int.Parse(columns[18]);
+							channelAnalogue.rxSquelchCode = int.Parse(columns[19]);
 						}
-						else if (int.Parse(lines[15]) == 2)
+						else if (int.Parse(columns[15]) == 2)
 						{
 							channelAnalogue.txSquelchType = SquelchType.Type_DcsInvert;
 							channelAnalogue.rxSquelchType = SquelchType.Type_DcsInvert;
 
-							channelAnalogue.txSquelchCode = int.Parse(lines[20]);
-							channelAnalogue.rxSquelchCode = int.Parse(lines[21]);
+							channelAnalogue.txSquelchCode = int.Parse(columns[20]);
+							channelAnalogue.rxSquelchCode = int.Parse(columns[21]);
 						}
 						else
 						{
@@ -551,23 +551,23 @@ namespace DALSALOR
 						channel = channelAnalogue;
 					}
 
-					channel.alias = lines[1];
+					channel.alias = columns[1];
 
 					// The file always uses a dot as the decimal mark, but the stored strings follow
 					// the current culture so UpdateFrequency can parse them. For example, "438.500000"
 					// is kept as "438,500000" where the separator is a comma.
 					if (CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator == ",")
 					{
-						channel.txFrequency = lines[4].Replace('.', ',');
-						channel.rxFrequency = lines[5].Replace('.', ',');
+						channel.txFrequency = columns[4].Replace('.', ',');
+						channel.rxFrequency = columns[5].Replace('.', ',');
 					}
 					else
 					{
-						channel.txFrequency = lines[4];
-						channel.rxFrequency = lines[5];
+						channel.txFrequency = columns[4];
+						channel.rxFrequency = columns[5];
 					}
 
-					channel.power = (PowerLevel)int.Parse(lines[6]);
+					channel.power = (PowerLevel)int.Parse(columns[6]);
 
 					Add(ref channels, channel);
 				}
@@ -788,7 +788,7 @@ namespace DALSALOR
 		/// Digital channels refer to contacts by alias, so after a rename Write only finds the
 		/// contact if the alias is updated here.
 		/// </summary>
-		public static void UpdateTxContact(ref Channel[] channels, string before, string renew)
+		public static void UpdateTxContact(ref Channel[] channels, string before, string after)
 		{
 			foreach (Channel c in channels)
 			{
@@ -798,7 +798,7 @@ namespace DALSALOR
 				if (c.type == ChannelType.Type_DigitalDmrConventional
 					&& ((DigitalDmrChannel)c).txContact == before)
 				{
-					((DigitalDmrChannel)c).txContact = renew;
+					((DigitalDmrChannel)c).txContact = after;
 				}
 			}
 		}
@@ -934,8 +934,8 @@ namespace DALSALOR
 				new FileStream(path, FileMode.Open, FileAccess.Read), Encoding.UTF8);
 
 			string lineBuffer = "";
-			string[] lines = null;
-			string[] items = null;
+			string[] columns = null;
+			string[] groupIds = null;
 
 			int line = 1;
 
@@ -954,28 +954,28 @@ namespace DALSALOR
 					{
 						line = 3;
 
-						lines = lineBuffer.Split(',');
+						columns = lineBuffer.Split(',');
 
-						settings.alias = lines[1];
-						settings.local_id = int.Parse(lines[2]);
-						settings.password = lines[7];
+						settings.alias = columns[1];
+						settings.local_id = int.Parse(columns[2]);
+						settings.password = columns[7];
 
-						if (lines[6].Length > 0)
-							items = lines[6].Split(';');
+						if (columns[6].Length > 0)
+							groupIds = columns[6].Split(';');
 					
 						continue;
 					}
 
-					lines = lineBuffer.Split(',');
+					columns = lineBuffer.Split(',');
 
 					Contact contact = new Contact();
 
-					contact.alias = lines[1];
+					contact.alias = columns[1];
 
-					contact.id = int.Parse(lines[2]);
-					contact.imei = lines[3];
+					contact.id = int.Parse(columns[2]);
+					contact.imei = columns[3];
 
-					contact.type = (CallType)int.Parse(lines[4]);
+					contact.type = (CallType)int.Parse(columns[4]);
 
 					Add(ref contacts, contact);
 				}
@@ -986,11 +986,11 @@ namespace DALSALOR
 				rx.total = 0;
 				Array.Clear(rx.groups, 0, rx.groups.Length);
 
-				if (items != null)
+				if (groupIds != null)
 				{
-					for (int i = 0; i < items.Length; i++)
+					for (int i = 0; i < groupIds.Length; i++)
 					{
-						int index = Find(contacts, CallType.Type_GroupCall, int.Parse(items[i]));
+						int index = Find(contacts, CallType.Type_GroupCall, int.Parse(groupIds[i]));
 
 						if (index != -1)
 						{

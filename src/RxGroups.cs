@@ -37,13 +37,13 @@ namespace DALSALOR
         /// </summary>
         public static bool Read(string file, ref RxGroups[] rxGroups)
         {
-            string stringTotal = PATH_LOCAL + "\\" + file;
+            string path = PATH_LOCAL + "\\" + file;
 
-            FileInfo filers = new FileInfo(stringTotal);
+            FileInfo fileInfo = new FileInfo(path);
 
-            if (!filers.Exists) return false;
+            if (!fileInfo.Exists) return false;
 
-            StreamReader sr = new StreamReader(new FileStream(stringTotal, FileMode.Open, FileAccess.Read), System.Text.Encoding.UTF8);
+            StreamReader sr = new StreamReader(new FileStream(path, FileMode.Open, FileAccess.Read), System.Text.Encoding.UTF8);
 
             int index = 0;
             string line = "";
@@ -107,13 +107,13 @@ namespace DALSALOR
         /// </summary>
         public static void Write(string file, RxGroups[] rxGroups)
         {
-            string stringTotal = PATH_LOCAL + "\\" + file;
+            string path = PATH_LOCAL + "\\" + file;
 
-            FileInfo filers = new FileInfo(stringTotal);
+            FileInfo fileInfo = new FileInfo(path);
 
-            if (!filers.Directory.Exists) filers.Directory.Create();
+            if (!fileInfo.Directory.Exists) fileInfo.Directory.Create();
 
-            StreamWriter sw = new StreamWriter(new FileStream(stringTotal, FileMode.Create, FileAccess.Write), System.Text.Encoding.UTF8);
+            StreamWriter sw = new StreamWriter(new FileStream(path, FileMode.Create, FileAccess.Write), System.Text.Encoding.UTF8);
 
             string line = "";
 
@@ -194,7 +194,7 @@ namespace DALSALOR
         /// <summary>
         /// Renames every matching name in every list; total is unchanged.
         /// </summary>
-        public static void UpdateGroup(ref RxGroups[] rxGroups, string before, string renew)
+        public static void UpdateGroup(ref RxGroups[] rxGroups, string before, string after)
         {
             foreach (var item in rxGroups)
             {
@@ -204,7 +204,7 @@ namespace DALSALOR
                     {
                         if (item.groups[j] != null && item.groups[j] == before)
                         {
-                            item.groups[j] = renew;
+                            item.groups[j] = after;
                         }
                     }
                 }

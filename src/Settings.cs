@@ -29,13 +29,13 @@ namespace DALSALOR
         /// </summary>
         public static bool Read(string file, ref Settings settings)
         {
-            string stringTotal = PATH_LOCAL + "\\" + file;
+            string path = PATH_LOCAL + "\\" + file;
 
-            FileInfo filers = new FileInfo(stringTotal);
+            FileInfo fileInfo = new FileInfo(path);
 
-            if (!filers.Exists) return false;
+            if (!fileInfo.Exists) return false;
 
-            StreamReader sr = new StreamReader(new FileStream(stringTotal, FileMode.Open, FileAccess.Read), System.Text.Encoding.UTF8);
+            StreamReader sr = new StreamReader(new FileStream(path, FileMode.Open, FileAccess.Read), System.Text.Encoding.UTF8);
 
             string line = "";
             string[] split = null;
@@ -72,13 +72,13 @@ namespace DALSALOR
 
         public static void Write(string file, Settings settings)
         {
-            string stringTotal = PATH_LOCAL + "\\" + file;
+            string path = PATH_LOCAL + "\\" + file;
 
-            FileInfo filers = new FileInfo(stringTotal);
+            FileInfo fileInfo = new FileInfo(path);
 
-            if (!filers.Directory.Exists) filers.Directory.Create();
+            if (!fileInfo.Directory.Exists) fileInfo.Directory.Create();
 
-            StreamWriter sw = new StreamWriter(new FileStream(stringTotal, FileMode.Create, FileAccess.Write), System.Text.Encoding.UTF8);
+            StreamWriter sw = new StreamWriter(new FileStream(path, FileMode.Create, FileAccess.Write), System.Text.Encoding.UTF8);
 
             string line = "";
 
