@@ -89,39 +89,39 @@ namespace DALSALOR
 
 			// Analogue tuning is kept per frequency and bandwidth, but digital tuning only per
 			// frequency, so both bandwidths share one digital set.
-			TuningTxAnalogue tuneTx1 = tuningTxAnalogues[frequency, band];
+			TuningTxAnalogue txAnalogue = tuningTxAnalogues[frequency, band];
 
-			textBox2.Text = tuneTx1.codec_dac_left_gain.ToString();
+			textBox2.Text = txAnalogue.codec_dac_left_gain.ToString();
 			// A value outside the slider's Minimum to Maximum throws ArgumentOutOfRangeException.
 			// A change also raises the slider's ValueChanged.
-			trackBar2.Value = tuneTx1.codec_dac_left_gain;
-			textBox3.Text = tuneTx1.codec_dac_right_gain.ToString();
-			trackBar3.Value = tuneTx1.codec_dac_right_gain;
-			textBox8.Text = tuneTx1.codec_microphone_gain.ToString();
-			trackBar8.Value = tuneTx1.codec_microphone_gain;
-			textBox9.Text = tuneTx1.analogue_tx_gain.ToString();
-			trackBar9.Value = tuneTx1.analogue_tx_gain;
-			textBox10.Text = tuneTx1.analogue_limiter_gain.ToString();
-			trackBar10.Value = tuneTx1.analogue_limiter_gain;
-			textBox11.Text = tuneTx1.digital_dac_left_gain.ToString();
-			trackBar11.Value = tuneTx1.digital_dac_left_gain;
-			textBox12.Text = tuneTx1.digital_dac_right_gain.ToString();
-			trackBar12.Value = tuneTx1.digital_dac_right_gain;
-			textBox13.Text = tuneTx1.dcs_gain.ToString();
-			trackBar13.Value = tuneTx1.dcs_gain;
-			textBox14.Text = tuneTx1.ctcss_gain.ToString();
-			trackBar14.Value = tuneTx1.ctcss_gain;
+			trackBar2.Value = txAnalogue.codec_dac_left_gain;
+			textBox3.Text = txAnalogue.codec_dac_right_gain.ToString();
+			trackBar3.Value = txAnalogue.codec_dac_right_gain;
+			textBox8.Text = txAnalogue.codec_microphone_gain.ToString();
+			trackBar8.Value = txAnalogue.codec_microphone_gain;
+			textBox9.Text = txAnalogue.analogue_tx_gain.ToString();
+			trackBar9.Value = txAnalogue.analogue_tx_gain;
+			textBox10.Text = txAnalogue.analogue_limiter_gain.ToString();
+			trackBar10.Value = txAnalogue.analogue_limiter_gain;
+			textBox11.Text = txAnalogue.digital_dac_left_gain.ToString();
+			trackBar11.Value = txAnalogue.digital_dac_left_gain;
+			textBox12.Text = txAnalogue.digital_dac_right_gain.ToString();
+			trackBar12.Value = txAnalogue.digital_dac_right_gain;
+			textBox13.Text = txAnalogue.dcs_gain.ToString();
+			trackBar13.Value = txAnalogue.dcs_gain;
+			textBox14.Text = txAnalogue.ctcss_gain.ToString();
+			trackBar14.Value = txAnalogue.ctcss_gain;
 
-			TuningTxDigital tuneTx2 = tuningTxDigitals[frequency];
+			TuningTxDigital txDigital = tuningTxDigitals[frequency];
 
-			textBox4.Text = tuneTx2.digital_mod_gain.ToString();
-			trackBar4.Value = tuneTx2.digital_mod_gain;
-			textBox5.Text = tuneTx2.digital_microphone_gain.ToString();
-			trackBar5.Value = tuneTx2.digital_microphone_gain;
-			textBox6.Text = tuneTx2.digital_timing_length.ToString();
-			trackBar6.Value = tuneTx2.digital_timing_length;
-			textBox7.Text = tuneTx2.digital_timing_offset.ToString();
-			trackBar7.Value = tuneTx2.digital_timing_offset;
+			textBox4.Text = txDigital.digital_mod_gain.ToString();
+			trackBar4.Value = txDigital.digital_mod_gain;
+			textBox5.Text = txDigital.digital_microphone_gain.ToString();
+			trackBar5.Value = txDigital.digital_microphone_gain;
+			textBox6.Text = txDigital.digital_timing_length.ToString();
+			trackBar6.Value = txDigital.digital_timing_length;
+			textBox7.Text = txDigital.digital_timing_offset.ToString();
+			trackBar7.Value = txDigital.digital_timing_offset;
 		}
 
 		private void TuningTx_Save(int frequency, int band)
@@ -129,26 +129,26 @@ namespace DALSALOR
 			if (frequency >= MAX_TUNING_CHANNEL_NUM || band >= MAX_TUNING_BANDWIDTH_NUM)
 				return;
 
-			TuningTxAnalogue tuneTx1 = tuningTxAnalogues[frequency, band];
+			TuningTxAnalogue txAnalogue = tuningTxAnalogues[frequency, band];
 
 			// Values are taken from the sliders, not the text boxes. The byte cast keeps only the
 			// low 8 bits, so 300 would be stored as 44.
-			tuneTx1.codec_dac_left_gain = (byte)trackBar2.Value;
-			tuneTx1.codec_dac_right_gain = (byte)trackBar3.Value;
-			tuneTx1.codec_microphone_gain = (byte)trackBar8.Value;
-			tuneTx1.analogue_tx_gain = (ushort)trackBar9.Value;
-			tuneTx1.analogue_limiter_gain = (ushort)trackBar10.Value;
-			tuneTx1.digital_dac_left_gain = (ushort)trackBar11.Value;
-			tuneTx1.digital_dac_right_gain = (ushort)trackBar12.Value;
-			tuneTx1.dcs_gain = (ushort)trackBar13.Value;
-			tuneTx1.ctcss_gain = (ushort)trackBar14.Value;
+			txAnalogue.codec_dac_left_gain = (byte)trackBar2.Value;
+			txAnalogue.codec_dac_right_gain = (byte)trackBar3.Value;
+			txAnalogue.codec_microphone_gain = (byte)trackBar8.Value;
+			txAnalogue.analogue_tx_gain = (ushort)trackBar9.Value;
+			txAnalogue.analogue_limiter_gain = (ushort)trackBar10.Value;
+			txAnalogue.digital_dac_left_gain = (ushort)trackBar11.Value;
+			txAnalogue.digital_dac_right_gain = (ushort)trackBar12.Value;
+			txAnalogue.dcs_gain = (ushort)trackBar13.Value;
+			txAnalogue.ctcss_gain = (ushort)trackBar14.Value;
 
-			TuningTxDigital tuneTx2 = tuningTxDigitals[frequency];
+			TuningTxDigital txDigital = tuningTxDigitals[frequency];
 
-			tuneTx2.digital_mod_gain = (ushort)trackBar4.Value;
-			tuneTx2.digital_microphone_gain = (ushort)trackBar5.Value;
-			tuneTx2.digital_timing_length = (ushort)trackBar6.Value;
-			tuneTx2.digital_timing_offset = (ushort)trackBar7.Value;
+			txDigital.digital_mod_gain = (ushort)trackBar4.Value;
+			txDigital.digital_microphone_gain = (ushort)trackBar5.Value;
+			txDigital.digital_timing_length = (ushort)trackBar6.Value;
+			txDigital.digital_timing_offset = (ushort)trackBar7.Value;
 		}
 
 		private void TuningRx_Show(int frequency, int band)
@@ -156,33 +156,33 @@ namespace DALSALOR
 			if (frequency >= MAX_TUNING_CHANNEL_NUM || band >= MAX_TUNING_BANDWIDTH_NUM)
 				return;
 
-			TuningRxAnalogue tuneRx1 = tuningRxAnalogues[frequency, band];
+			TuningRxAnalogue rxAnalogue = tuningRxAnalogues[frequency, band];
 
-			textBox16.Text = tuneRx1.codec_demod_gain.ToString();
-			trackBar15.Value = tuneRx1.codec_demod_gain;
-			textBox17.Text = tuneRx1.codec_speaker_gain.ToString();
-			trackBar16.Value = tuneRx1.codec_speaker_gain;
-			textBox18.Text = tuneRx1.analogue_rx_gain.ToString();
-			trackBar17.Value = tuneRx1.analogue_rx_gain;
-			textBox19.Text = tuneRx1.squelch_level1_open.ToString();
-			trackBar18.Value = tuneRx1.squelch_level1_open;
-			textBox20.Text = tuneRx1.squelch_level1_close.ToString();
-			trackBar19.Value = tuneRx1.squelch_level1_close;
-			textBox21.Text = tuneRx1.squelch_level9_open.ToString();
-			trackBar20.Value = tuneRx1.squelch_level9_open;
-			textBox22.Text = tuneRx1.squelch_level9_close.ToString();
-			trackBar21.Value = tuneRx1.squelch_level9_close;
+			textBox16.Text = rxAnalogue.codec_demod_gain.ToString();
+			trackBar15.Value = rxAnalogue.codec_demod_gain;
+			textBox17.Text = rxAnalogue.codec_speaker_gain.ToString();
+			trackBar16.Value = rxAnalogue.codec_speaker_gain;
+			textBox18.Text = rxAnalogue.analogue_rx_gain.ToString();
+			trackBar17.Value = rxAnalogue.analogue_rx_gain;
+			textBox19.Text = rxAnalogue.squelch_level1_open.ToString();
+			trackBar18.Value = rxAnalogue.squelch_level1_open;
+			textBox20.Text = rxAnalogue.squelch_level1_close.ToString();
+			trackBar19.Value = rxAnalogue.squelch_level1_close;
+			textBox21.Text = rxAnalogue.squelch_level9_open.ToString();
+			trackBar20.Value = rxAnalogue.squelch_level9_open;
+			textBox22.Text = rxAnalogue.squelch_level9_close.ToString();
+			trackBar21.Value = rxAnalogue.squelch_level9_close;
 
-			TuningRxDigital tuneRx2 = tuningRxDigitals[frequency];
+			TuningRxDigital rxDigital = tuningRxDigitals[frequency];
 
-			textBox23.Text = tuneRx2.digital_speaker_gain.ToString();
-			trackBar22.Value = tuneRx2.digital_speaker_gain;
-			textBox24.Text = tuneRx2.digital_demod_gain.ToString();
-			trackBar23.Value = tuneRx2.digital_demod_gain;
-			textBox25.Text = tuneRx2.digital_squelch_open.ToString();
-			trackBar24.Value = tuneRx2.digital_squelch_open;
-			textBox26.Text = tuneRx2.digital_squelch_close.ToString();
-			trackBar25.Value = tuneRx2.digital_squelch_close;
+			textBox23.Text = rxDigital.digital_speaker_gain.ToString();
+			trackBar22.Value = rxDigital.digital_speaker_gain;
+			textBox24.Text = rxDigital.digital_demod_gain.ToString();
+			trackBar23.Value = rxDigital.digital_demod_gain;
+			textBox25.Text = rxDigital.digital_squelch_open.ToString();
+			trackBar24.Value = rxDigital.digital_squelch_open;
+			textBox26.Text = rxDigital.digital_squelch_close.ToString();
+			trackBar25.Value = rxDigital.digital_squelch_close;
 		}
 
 		private void TuningRx_Save(int frequency, int band)
@@ -190,22 +190,22 @@ namespace DALSALOR
 			if (frequency >= MAX_TUNING_CHANNEL_NUM || band >= MAX_TUNING_BANDWIDTH_NUM)
 				return;
 
-			TuningRxAnalogue tuneRx1 = tuningRxAnalogues[frequency, band];
+			TuningRxAnalogue rxAnalogue = tuningRxAnalogues[frequency, band];
 
-			tuneRx1.codec_demod_gain = (byte)trackBar15.Value;
-			tuneRx1.codec_speaker_gain = (byte)trackBar16.Value;
-			tuneRx1.analogue_rx_gain = (ushort)trackBar17.Value;
-			tuneRx1.squelch_level1_open = (ushort)trackBar18.Value;
-			tuneRx1.squelch_level1_close = (ushort)trackBar19.Value;
-			tuneRx1.squelch_level9_open = (ushort)trackBar20.Value;
-			tuneRx1.squelch_level9_close = (ushort)trackBar21.Value;
+			rxAnalogue.codec_demod_gain = (byte)trackBar15.Value;
+			rxAnalogue.codec_speaker_gain = (byte)trackBar16.Value;
+			rxAnalogue.analogue_rx_gain = (ushort)trackBar17.Value;
+			rxAnalogue.squelch_level1_open = (ushort)trackBar18.Value;
+			rxAnalogue.squelch_level1_close = (ushort)trackBar19.Value;
+			rxAnalogue.squelch_level9_open = (ushort)trackBar20.Value;
+			rxAnalogue.squelch_level9_close = (ushort)trackBar21.Value;
 
-			TuningRxDigital tuneRx2 = tuningRxDigitals[frequency];
+			TuningRxDigital rxDigital = tuningRxDigitals[frequency];
 
-			tuneRx2.digital_speaker_gain = (ushort)trackBar22.Value;
-			tuneRx2.digital_demod_gain = (ushort)trackBar23.Value;
-			tuneRx2.digital_squelch_open = (ushort)trackBar24.Value;
-			tuneRx2.digital_squelch_close = (ushort)trackBar25.Value;
+			rxDigital.digital_speaker_gain = (ushort)trackBar22.Value;
+			rxDigital.digital_demod_gain = (ushort)trackBar23.Value;
+			rxDigital.digital_squelch_open = (ushort)trackBar24.Value;
+			rxDigital.digital_squelch_close = (ushort)trackBar25.Value;
 		}
 
 		private void treeTuning_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
@@ -274,13 +274,13 @@ namespace DALSALOR
 			// controls one level inside the panel's children are searched, and break leaves only
 			// the inner loop. Setting the partner raises its ValueChanged, which writes the same
 			// value back. No event fires for an unchanged value, so the exchange stops there.
-			foreach (object cc1 in panelTuningTx.Controls)
+			foreach (Control groupBox in panelTuningTx.Controls)
 			{
-				foreach (Control cc2 in ((Control)cc1).Controls)
+				foreach (Control control in groupBox.Controls)
 				{
-					if (cc2.Name.Equals(controlName))
+					if (control.Name.Equals(controlName))
 					{
-						((NumericUpDown)cc2).Value = ((TrackBar)sender).Value;
+						((NumericUpDown)control).Value = ((TrackBar)sender).Value;
 						break;
 					}
 				}
@@ -294,13 +294,13 @@ namespace DALSALOR
 			controlName = controlName.Remove(0, "numericUpDown".Length);
 			controlName = "trackBar" + controlName;
 
-			foreach (object cc1 in panelTuningTx.Controls)
+			foreach (Control groupBox in panelTuningTx.Controls)
 			{
-				foreach (Control cc2 in ((Control)cc1).Controls)
+				foreach (Control control in groupBox.Controls)
 				{
-					if (cc2.Name.Equals(controlName))
+					if (control.Name.Equals(controlName))
 					{
-						((TrackBar)cc2).Value = (int)((NumericUpDown)sender).Value;
+						((TrackBar)control).Value = (int)((NumericUpDown)sender).Value;
 						break;
 					}
 				}
@@ -314,13 +314,13 @@ namespace DALSALOR
 			controlName = controlName.Remove(0, "trackBar".Length);
 			controlName = "numericUpDown" + controlName;
 
-			foreach (object cc1 in panelTuningRx.Controls)
+			foreach (Control groupBox in panelTuningRx.Controls)
 			{
-				foreach (Control cc2 in ((Control)cc1).Controls)
+				foreach (Control control in groupBox.Controls)
 				{
-					if (cc2.Name.Equals(controlName))
+					if (control.Name.Equals(controlName))
 					{
-						((NumericUpDown)cc2).Value = ((TrackBar)sender).Value;
+						((NumericUpDown)control).Value = ((TrackBar)sender).Value;
 						break;
 					}
 				}
@@ -334,13 +334,13 @@ namespace DALSALOR
 			controlName = controlName.Remove(0, "numericUpDown".Length);
 			controlName = "trackBar" + controlName;
 
-			foreach (object cc1 in panelTuningRx.Controls)
+			foreach (Control groupBox in panelTuningRx.Controls)
 			{
-				foreach (Control cc2 in ((Control)cc1).Controls)
+				foreach (Control control in groupBox.Controls)
 				{
-					if (cc2.Name.Equals(controlName))
+					if (control.Name.Equals(controlName))
 					{
-						((TrackBar)cc2).Value = (int)((NumericUpDown)sender).Value;
+						((TrackBar)control).Value = (int)((NumericUpDown)sender).Value;
 						break;
 					}
 				}
@@ -354,13 +354,13 @@ namespace DALSALOR
 			controlName = controlName.Remove(0, "trackBar".Length);
 			controlName = "numericUpDown" + controlName;
 
-			foreach (object cc1 in panelTuningBB.Controls)
+			foreach (Control groupBox in panelTuningBB.Controls)
 			{
-				foreach (Control cc2 in ((Control)cc1).Controls)
+				foreach (Control control in groupBox.Controls)
 				{
-					if (cc2.Name.Equals(controlName))
+					if (control.Name.Equals(controlName))
 					{
-						((NumericUpDown)cc2).Value = ((TrackBar)sender).Value;
+						((NumericUpDown)control).Value = ((TrackBar)sender).Value;
 						break;
 					}
 				}
@@ -374,13 +374,13 @@ namespace DALSALOR
 			controlName = controlName.Remove(0, "numericUpDown".Length);
 			controlName = "trackBar" + controlName;
 
-			foreach (object cc1 in panelTuningBB.Controls)
+			foreach (Control groupBox in panelTuningBB.Controls)
 			{
-				foreach (Control cc2 in ((Control)cc1).Controls)
+				foreach (Control control in groupBox.Controls)
 				{
-					if (cc2.Name.Equals(controlName))
+					if (control.Name.Equals(controlName))
 					{
-						((TrackBar)cc2).Value = (int)((NumericUpDown)sender).Value;
+						((TrackBar)control).Value = (int)((NumericUpDown)sender).Value;
 						break;
 					}
 				}
