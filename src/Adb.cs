@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Diagnostics;
 using System.IO;
 
@@ -127,13 +126,13 @@ namespace DALSALOR
                 // Each quoted chunk of the service call reply sits at an odd index after splitting
                 // on the quote mark; dots and lone spaces inside it are dropped and the rest is
                 // appended.
-                string[] temp1 = result.Split('\'');
+                string[] chunks = result.Split('\'');
 
-                for (int i = 1; i < temp1.Length; i += 2)
+                for (int i = 1; i < chunks.Length; i += 2)
                 {
-                    string[] temp2 = temp1[i].Split('.');
+                    string[] parts = chunks[i].Split('.');
 
-                    foreach (string data in temp2)
+                    foreach (string data in parts)
                     {
                         if (data != "" && data != " ")
                         {
@@ -287,7 +286,7 @@ namespace DALSALOR
             string result = "";
             // Apks are taken from the adb folder beside the tool; "-r" reinstalls over an existing
             // copy, keeping its data.
-            if (RunCommand("install -rw \"" + System.IO.Directory.GetCurrentDirectory() + "\\adb\\" + apk + "\"", ref result))
+            if (RunCommand("install -rw \"" + Directory.GetCurrentDirectory() + "\\adb\\" + apk + "\"", ref result))
             {
                 if (result.Contains("Success"))
                 {

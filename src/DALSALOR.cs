@@ -4,12 +4,10 @@ using System.Text;
 using System.Windows.Forms;
 using System.Globalization;
 
-using ICSharpCode.SharpZipLib.Zip;
-
 #region Main Class
 namespace DALSALOR
 {
-	public partial class formMain : System.Windows.Forms.Form
+	public partial class formMain : Form
 	{
 		private static int MAX_TUNING_CHANNEL_NUM = 8;
 		private static int MAX_TUNING_BANDWIDTH_NUM = 2;
@@ -208,7 +206,7 @@ namespace DALSALOR
 			rxDigital.digital_squelch_close = (ushort)trackBar25.Value;
 		}
 
-		private void treeTuning_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
+		private void treeTuning_AfterSelect(object sender, TreeViewEventArgs e)
 		{
 			TreeNode nodeTuning = treeTuning.Nodes[0];
 			TreeNode nodeSelected = treeTuning.SelectedNode;
@@ -263,7 +261,7 @@ namespace DALSALOR
 			}
 		}
 
-		private void trackTuningTx_ValueChanged(object sender, System.EventArgs e)
+		private void trackTuningTx_ValueChanged(object sender, EventArgs e)
 		{
 			string controlName = ((TrackBar)sender).Name;
 
@@ -287,7 +285,7 @@ namespace DALSALOR
 			}
 		}
 
-		private void numericTuningTx_ValueChanged(object sender, System.EventArgs e)
+		private void numericTuningTx_ValueChanged(object sender, EventArgs e)
 		{
 			string controlName = ((NumericUpDown)sender).Name;
 
@@ -307,7 +305,7 @@ namespace DALSALOR
 			}
 		}
 
-		private void trackTuningRx_ValueChanged(object sender, System.EventArgs e)
+		private void trackTuningRx_ValueChanged(object sender, EventArgs e)
 		{
 			string controlName = ((TrackBar)sender).Name;
 
@@ -327,7 +325,7 @@ namespace DALSALOR
 			}
 		}
 
-		private void numericTuningRx_ValueChanged(object sender, System.EventArgs e)
+		private void numericTuningRx_ValueChanged(object sender, EventArgs e)
 		{
 			string controlName = ((NumericUpDown)sender).Name;
 
@@ -347,7 +345,7 @@ namespace DALSALOR
 			}
 		}
 
-		private void trackTuningBB_ValueChanged(object sender, System.EventArgs e)
+		private void trackTuningBB_ValueChanged(object sender, EventArgs e)
 		{
 			string controlName = ((TrackBar)sender).Name;
 
@@ -367,7 +365,7 @@ namespace DALSALOR
 			}
 		}
 
-		private void numericTuningBB_ValueChanged(object sender, System.EventArgs e)
+		private void numericTuningBB_ValueChanged(object sender, EventArgs e)
 		{
 			string controlName = ((NumericUpDown)sender).Name;
 
@@ -412,8 +410,8 @@ namespace DALSALOR
 		private static string[] heads = { "ID", "Name", "channelType", "Channel", "TX", "RX", "POWER", "CC", "InboundSlot", "OutboundSlot", "Contacttype", "Contactnumber", "Contactname", "WideNarrowBand", "SQ", "CTCSS_TYPE", "CTX", "CRX", "CDCSS_CTX", "CDCSS_CRX", "CDCSS_RE_CTX", "CDCSS_RE_CRX" };
 		public static int MAX_CHANNELS_NUMBER = 16;
 
-		public static double MIN_FREQUENCY_RANGE = 400.0f;
-		public static double MAX_FREQUENCY_RANGE = 470.0f;
+		public static double MIN_FREQUENCY_RANGE = 400.0;
+		public static double MAX_FREQUENCY_RANGE = 470.0;
 
 		public Channel()
 		{

@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using ICSharpCode.SharpZipLib.Core;
-using ICSharpCode.SharpZipLib.Zip;
-
 namespace DALSALOR
 {
 	public partial class formMain : Form

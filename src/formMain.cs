@@ -279,17 +279,17 @@ namespace DALSALOR
         private void Contact_Init()
         {
             contacts = new Contact[Contact.MAX_CONTACTS_NUMBER];
-            Contact newContact = new Contact();
-            newContact.alias = "Group 1";
-            newContact.type = CallType.Type_GroupCall;
-            newContact.id = 1;
-            Contact.Add(ref contacts, newContact);
-            Contact newContact2 = new Contact();
-            newContact2.alias = "Person 889";
-            newContact2.type = CallType.Type_IndividualCall;
-            newContact2.id = 889;
-            newContact2.imei = "000000000000000";
-            Contact.Add(ref contacts, newContact2);
+            Contact newGroupContact = new Contact();
+            newGroupContact.alias = "Group 1";
+            newGroupContact.type = CallType.Type_GroupCall;
+            newGroupContact.id = 1;
+            Contact.Add(ref contacts, newGroupContact);
+            Contact newIndividualContact = new Contact();
+            newIndividualContact.alias = "Person 889";
+            newIndividualContact.type = CallType.Type_IndividualCall;
+            newIndividualContact.id = 889;
+            newIndividualContact.imei = "000000000000000";
+            Contact.Add(ref contacts, newIndividualContact);
             // The scan stops at the first empty slot, so only entries packed from index 0 reach
             // the tree. The node Tag holds i, which is how a tree node finds its array slot again.
             for (int i = 0; i < contacts.Length; i++)
@@ -690,16 +690,16 @@ namespace DALSALOR
 
         private void timerConnection_Tick(object sender, EventArgs e)
         {
-            string IMEI = "";
-            string Model = "";
+            string imei = "";
+            string model = "";
             // Both queries must succeed, otherwise the radio counts as disconnected. The &&
             // short-circuit means the model is not queried when the IMEI query fails.
-            if (Adb.GetRemoteIMEI(ref IMEI) && Adb.GetRemoteModel(ref Model))
+            if (Adb.GetRemoteIMEI(ref imei) && Adb.GetRemoteModel(ref model))
             {
-                string selected = Model + " (" + IMEI + ")";
+                string selected = model + " (" + imei + ")";
                 // The combo is rebuilt only on a new connection or when the model and IMEI text
                 // changes. Otherwise each tick would reset the selection.
-                if (!isConnected || (isConnected && toolStripComboDevices.FindString(selected) == -1))
+                if (!isConnected || toolStripComboDevices.FindString(selected) == -1)
                 {
                     toolStripComboDevices.Items.Clear();
                     toolStripComboDevices.Items.Add(selected);
