@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
@@ -163,7 +162,7 @@ namespace DALSALOR
             // each edit. Rename is only enabled on leaf nodes, so nodeEdit.Parent is set.
             treeCustomization.LabelEdit = false;
             // A null label means the user ended the edit without changing the text.
-            if (e.CancelEdit == true || e.Label == null)
+            if (e.CancelEdit || e.Label == null)
             {
                 e.Node.EndEdit(true);
                 return;
@@ -244,15 +243,15 @@ namespace DALSALOR
             string sRange = comboFrequencyRange.Text;
             if (sRange.Length > 0)
             {
-                string[] sArrays = sRange.Split('-');
+                string[] bounds = sRange.Split('-');
                 // double.Parse uses the current culture, and the list text uses '.' as the
                 // separator. With a comma culture, "400.5-470" becomes "400,5" and "470".
                 if (CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator == ",")
                 {
-                    sArrays[0] = sArrays[0].Replace('.', ',');
-                    sArrays[1] = sArrays[1].Replace('.', ',');
+                    bounds[0] = bounds[0].Replace('.', ',');
+                    bounds[1] = bounds[1].Replace('.', ',');
                 }
-                Channel.SetFrequencyRange(double.Parse(sArrays[0]), double.Parse(sArrays[1]));
+                Channel.SetFrequencyRange(double.Parse(bounds[0]), double.Parse(bounds[1]));
             }
             else
             {
@@ -269,7 +268,7 @@ namespace DALSALOR
         {
             // Digital channels use the first bandwidth only. The contact and receive group lists
             // are reloaded each time so they reflect additions and renames.
-            if (comboChannelType.SelectedIndex == 1)    // Digital DMR channel
+            if (comboChannelType.SelectedIndex == (int)ChannelType.Type_DigitalDmrConventional)
             {
                 comboChannelBandwidth.SelectedIndex = 0;
                 comboChannelBandwidth.Enabled = false;
@@ -316,43 +315,43 @@ namespace DALSALOR
             comboTxSquelchCode.Items.Clear();
             // Index 0 is carrier squelch, which needs no code. DCS normal and inverted share one
             // code list.
-            if (squelchType == 1)   // CTCSS tone
+            if (squelchType == (int)SquelchType.Type_Ctcss)
             {
                 foreach (string s in AnalogueChannel.ctcssCodes)
                     comboTxSquelchCode.Items.Add(s);
                 comboTxSquelchCode.SelectedIndex = 0;
             }
-            else if (squelchType == 2 || squelchType == 3)   // DCS normal or DCS inverted
+            else if (squelchType == (int)SquelchType.Type_Dcs || squelchType == (int)SquelchType.Type_DcsInvert)
             {
                 foreach (string s in AnalogueChannel.dcsCodes)
                     comboTxSquelchCode.Items.Add(s);
                 comboTxSquelchCode.SelectedIndex = 0;
             }
-            comboTxSquelchCode.Enabled = (squelchType == 0) ? false : true;
+            comboTxSquelchCode.Enabled = squelchType != (int)SquelchType.Type_Carrier;
         }
 
         private void comboRxSquelchType_SelectedIndexChanged(object sender, EventArgs e)
         {
             int squelchType = comboRxSquelchType.SelectedIndex;
             comboRxSquelchCode.Items.Clear();
-            if (squelchType == 1)   // CTCSS tone
+            if (squelchType == (int)SquelchType.Type_Ctcss)
             {
                 foreach (string s in AnalogueChannel.ctcssCodes)
                     comboRxSquelchCode.Items.Add(s);
                 comboRxSquelchCode.SelectedIndex = 0;
             }
-            else if (squelchType == 2 || squelchType == 3)  // DCS normal or DCS inverted
+            else if (squelchType == (int)SquelchType.Type_Dcs || squelchType == (int)SquelchType.Type_DcsInvert)
             {
                 foreach (string s in AnalogueChannel.dcsCodes)
                     comboRxSquelchCode.Items.Add(s);
                 comboRxSquelchCode.SelectedIndex = 0;
             }
-            comboRxSquelchCode.Enabled = (squelchType == 0) ? false : true;
+            comboRxSquelchCode.Enabled = squelchType != (int)SquelchType.Type_Carrier;
         }
 
         private void comboContactType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (comboContactType.SelectedIndex == 2)    // All Call broadcast
+            if (comboContactType.SelectedIndex == (int)CallType.Type_AllCall)
             {
                 numericContactID.Enabled = false;
                 // All-call contacts have a fixed ID. Switching to any other type resets the ID to
@@ -365,7 +364,7 @@ namespace DALSALOR
                 numericContactID.Value = Contact.AIID_RANGE_MIN;
             }
 
-            if (comboContactType.SelectedIndex == 1)    // Individual
+            if (comboContactType.SelectedIndex == (int)CallType.Type_IndividualCall)
             {
                 textContactIMEI.Enabled = true;
             }
@@ -408,7 +407,7 @@ namespace DALSALOR
         private void checkEncryption_CheckedChanged(object sender, EventArgs e)
         {
             // An encryption key only applies to digital channels.
-            if (comboChannelType.SelectedIndex == 1)
+            if (comboChannelType.SelectedIndex == (int)ChannelType.Type_DigitalDmrConventional)
                 comboEncryptionKey.Enabled = checkEncryption.Checked;
             else
                 comboEncryptionKey.Enabled = false;
@@ -440,13 +439,13 @@ namespace DALSALOR
             // clamping. Text that is no number, such as a lone separator, counts as 0.
             if (e.KeyChar == '\r' && ((TextBox)sender).Text.Length > 0)
             {
-                double db;
-                double.TryParse(((TextBox)sender).Text, out db);
-                if (db < Channel.MIN_FREQUENCY_RANGE)
-                    db = Channel.MIN_FREQUENCY_RANGE;
-                if (db > Channel.MAX_FREQUENCY_RANGE)
-                    db = Channel.MAX_FREQUENCY_RANGE;
-                ((TextBox)sender).Text = db.ToString("000.000000");
+                double frequency;
+                double.TryParse(((TextBox)sender).Text, out frequency);
+                if (frequency < Channel.MIN_FREQUENCY_RANGE)
+                    frequency = Channel.MIN_FREQUENCY_RANGE;
+                if (frequency > Channel.MAX_FREQUENCY_RANGE)
+                    frequency = Channel.MAX_FREQUENCY_RANGE;
+                ((TextBox)sender).Text = frequency.ToString("000.000000");
             }
         }
 
@@ -457,13 +456,13 @@ namespace DALSALOR
         {
             if (((TextBox)sender).Text.Length > 0)
             {
-                double db;
-                double.TryParse(((TextBox)sender).Text, out db);
-                if (db < Channel.MIN_FREQUENCY_RANGE)
-                    db = Channel.MIN_FREQUENCY_RANGE;
-                if (db > Channel.MAX_FREQUENCY_RANGE)
-                    db = Channel.MAX_FREQUENCY_RANGE;
-                ((TextBox)sender).Text = db.ToString("000.000000");
+                double frequency;
+                double.TryParse(((TextBox)sender).Text, out frequency);
+                if (frequency < Channel.MIN_FREQUENCY_RANGE)
+                    frequency = Channel.MIN_FREQUENCY_RANGE;
+                if (frequency > Channel.MAX_FREQUENCY_RANGE)
+                    frequency = Channel.MAX_FREQUENCY_RANGE;
+                ((TextBox)sender).Text = frequency.ToString("000.000000");
             }
         }
 
@@ -716,7 +715,7 @@ namespace DALSALOR
                 if (theEntry.Name.Equals(file))
                 {
                     // Overwrites any file of the same name in the working directory.
-                    FileStream streamWriter = File.Create(Directory.GetCurrentDirectory() + "\\" + file);
+                    FileStream output = File.Create(Directory.GetCurrentDirectory() + "\\" + file);
                     byte[] data = new byte[2048];
                     int size = 0;
                     try
@@ -727,14 +726,14 @@ namespace DALSALOR
                             size = zip.Read(data, 0, data.Length);
                             if (size > 0)
                             {
-                                streamWriter.Write(data, 0, size);
+                                output.Write(data, 0, size);
                             }
                         }
                         while (size > 0);
                     }
                     finally
                     {
-                        streamWriter.Close();
+                        output.Close();
                     }
 
                     return true;
@@ -801,17 +800,17 @@ namespace DALSALOR
         private void AddFileToPackage(ZipOutputStream zip, string file)
         {
             ZipEntry entry = new ZipEntry(file);
-            entry.DateTime = System.DateTime.Now;
+            entry.DateTime = DateTime.Now;
             zip.PutNextEntry(entry);
 
-            FileStream streamReader = File.OpenRead(Directory.GetCurrentDirectory() + "\\" + file);
+            FileStream input = File.OpenRead(Directory.GetCurrentDirectory() + "\\" + file);
             byte[] data = new byte[2048];
             int size = 0;
             try
             {
                 do
                 {
-                    size = streamReader.Read(data, 0, data.Length);
+                    size = input.Read(data, 0, data.Length);
                     if (size > 0)
                     {
                         zip.Write(data, 0, size);
@@ -821,7 +820,7 @@ namespace DALSALOR
             }
             finally
             {
-                streamReader.Close();
+                input.Close();
             }
         }
 
