@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Threading.Tasks;
 
 namespace DALSALOR
 {
@@ -75,7 +76,7 @@ namespace DALSALOR
                 process.Start();
                 // Standard error is read alongside standard output, so its error text reaches result
                 // and a full error pipe can't stall adb.
-                System.Threading.Tasks.Task<string> error = process.StandardError.ReadToEndAsync();
+                Task<string> error = process.StandardError.ReadToEndAsync();
                 result = process.StandardOutput.ReadToEnd() + error.Result;
                 process.WaitForExit();
                 bool succeeded = process.ExitCode == 0;

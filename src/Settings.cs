@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text;
 
 namespace DALSALOR
 {
@@ -35,7 +36,7 @@ namespace DALSALOR
 
             if (!fileInfo.Exists) return false;
 
-            StreamReader sr = new StreamReader(new FileStream(path, FileMode.Open, FileAccess.Read), System.Text.Encoding.UTF8);
+            StreamReader sr = new StreamReader(new FileStream(path, FileMode.Open, FileAccess.Read), Encoding.UTF8);
 
             string line = "";
             string[] split = null;
@@ -78,7 +79,7 @@ namespace DALSALOR
 
             if (!fileInfo.Directory.Exists) fileInfo.Directory.Create();
 
-            StreamWriter sw = new StreamWriter(new FileStream(path, FileMode.Create, FileAccess.Write), System.Text.Encoding.UTF8);
+            StreamWriter sw = new StreamWriter(new FileStream(path, FileMode.Create, FileAccess.Write), Encoding.UTF8);
 
             string line = "";
 
